@@ -284,6 +284,7 @@ namespace ToolTranslated {
             this.btnExportEditFile.TabIndex = 16;
             this.btnExportEditFile.Text = "Export File";
             this.btnExportEditFile.UseVisualStyleBackColor = true;
+            this.btnExportEditFile.Click += new System.EventHandler(this.btnExportEditFile_Click);
             // 
             // cbbRowTranslate
             // 

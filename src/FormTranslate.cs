@@ -22,6 +22,7 @@ namespace ToolTranslated {
         private string localData = Application.StartupPath + @"\Data\";
         private string localSettingDefult = Application.StartupPath + @"\Data\SettingDefult.txt";
         private string localTempFileText = Application.StartupPath + @"\Data\temp.txt";
+        private string urlTranslate = Environment.GetEnvironmentVariable("TRANSLATE_URL") ?? "https://translate.googleapis.com/translate_a/single";
         #endregion DATA
         #region UI
         private System.Windows.Forms.Panel pnlMenu;
@@ -164,9 +165,9 @@ namespace ToolTranslated {
                             this.Invoke(new Action(() => {
                                 string headertext = sr.ReadLine();
                                 // The number of columns comes from splitting the header line on
-                                // ','. This happens before ';' is replaced, so a ';'-separated
-                                // header shows as one column and chooses type 1.
-                                var rowtext = headertext.Split(',');
+                                // ',' and on each entry of listReplace, as the text is
+                                // normalized below.
+                                var rowtext = headertext.Split(new List<string>(listReplace) { "," }.ToArray(), StringSplitOptions.None);
                                 text = $"{headertext}\r\n{sr.ReadToEnd()}";
                                 for (int i = 0; i < rowtext.Length; i++) {
                                     cbbRowTranslate.Items.Add(i);
@@ -243,28 +244,30 @@ namespace ToolTranslated {
         private void TypeBasic(object languageCurrent, object languageTranslate) {
             BlockFrom();
             Thread translate = new Thread(() => {
-                // Splits the prose at '.', '!' and '?', and appends '.' after each translated
-                // piece. A '!' or '?' in the source therefore comes out as '.', and the empty
-                // piece after a final full stop adds one more '.'.
-                string[] texts = txtOriginalText.Text.Split(new char[] { '.', '!', '?' });
+                // Splits the prose at '.', '!' and '?', and appends after each translated piece
+                // the mark that ended it in the source. The last piece had no mark and gets none.
+                string source = txtOriginalText.Text;
+                string[] texts = source.Split(new char[] { '.', '!', '?' });
+                int end = 0;
                 for (int i = 0; i < texts.Length; i++) {
                     string result = "";
-                    // A piece over 240 characters is translated in comma-separated chunks, each
-                    // followed by ','. This adds a trailing comma and drops the sentence-ending
-                    // '.'.
+                    end += texts[i].Length + 1;
+                    string mark = end <= source.Length ? source[end - 1].ToString() : "";
+                    // A piece over 240 characters is translated in comma-separated chunks, joined
+                    // again with ','.
                     if (texts[i].Length > 240) {
                         string[] temps = texts[i].Split(',');
                         for (int j = 0; j < temps.Length; j++) {
-                            result += Translate(languageCurrent, languageTranslate, temps[j], "") + ",";
+                            result += Translate(languageCurrent, languageTranslate, temps[j], "") + (j < temps.Length - 1 ? "," : mark);
                         }
                     } else {
                         // Line breaks inside a piece are removed before sending. A single "\r\n"
                         // is then put in front of the result to keep a break at that point.
                         if (texts[i].IndexOf("\r\n") != -1) {
                             texts[i] = texts[i].Replace("\r\n", "");
-                            result = "\r\n" + Translate(languageCurrent, languageTranslate, texts[i], "") + ".";
+                            result = "\r\n" + Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
                         } else {
-                            result = Translate(languageCurrent, languageTranslate, texts[i], "") + ".";
+                            result = Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
                         }
 
                     }
@@ -339,17 +342,13 @@ namespace ToolTranslated {
                                 // Throws when a row has fewer fields than the chosen column index.
                                 // The catch below then stops the whole run.
                                 fields[indexRowTranslate] = Translate(languageCurrent, languageTranslate, fields[indexRowTranslate], "");
-                                // Each field is written quoted and followed by a comma. The loop
-                                // stops before the last field, so the last column of every row is
-                                // left out of the output.
-                                for (int i = 0; i < fields.Length - 1; i++) {
+                                // Each field is written quoted, followed by a comma, and the last
+                                // one by the line break.
+                                for (int i = 0; i < fields.Length; i++) {
                                     this.Invoke(new Action(() => {
-                                        txtTranslateText.Text += $"\"{fields[i]}\",";
+                                        txtTranslateText.Text += $"\"{fields[i]}\"" + (i < fields.Length - 1 ? "," : "\r\n");
                                     }));
                                 }
-                                this.Invoke(new Action(() => {
-                                    txtTranslateText.Text += "\r\n";
-                                }));
                             }
                         }
                         File.Delete(localTempFileText);
@@ -399,7 +398,7 @@ namespace ToolTranslated {
                 } else {
                     text = $"|{text}|";
                 }
-                string url = $"https://translate.googleapis.com/translate_a/single?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q={text}";
+                string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q={text}";
                 // The query is built into the URL without URL-encoding. A raw '|' in the input
                 // adds extra split points, so element 1 would then hold only part of the
                 // translation.
@@ -411,7 +410,7 @@ namespace ToolTranslated {
                 string[] texts = text.Split('\r');
                 for (int i = 0; i < texts.Length; i++) {
                     texts[i] = texts[i].Replace("\n", "");
-                    string url = $"https://translate.googleapis.com/translate_a/single?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q=\"|{ texts[i]}|\"";
+                    string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q=\"|{ texts[i]}|\"";
                     string textToTranslation = webClient.DownloadString(url).Split('|')[indexTranslate].Replace(@"\", "");
                     result += textToTranslation;
                     if (i != texts.Length - 1)
@@ -503,11 +502,11 @@ namespace ToolTranslated {
                 using (File.CreateText(localException))
                     ;
             }
-            bool isNotException = true;
+            // An empty entry or one already on the list is not added. It is written to the
+            // file and the in-memory list only when it is new.
+            bool isNotException = !string.IsNullOrEmpty(cbbException.Text);
             for (int i = 0; i < listException.Count; i++) {
-                // An empty entry or one already on the list is not added. It is written to the
-                // file and the in-memory list only when it is new.
-                if (cbbException.Text == listException[i] || string.IsNullOrEmpty(cbbException.Text)) {
+                if (cbbException.Text == listException[i]) {
                     isNotException = false;
                     break;
                 }
