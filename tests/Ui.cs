@@ -59,7 +59,7 @@ namespace ToolTranslated.Tests {
 
         /// <summary>
         /// Runs click and closes the modal window that it opens, after answer has handled it where
-        /// one is given; returns the window's message box text, or null when none opened.
+        /// one is given; fails when none opens, and returns its message box text (null for a file dialog).
         /// </summary>
         public static string Modal(Action click, Action<Form> answer = null) {
             string message = null;
