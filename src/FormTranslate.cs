@@ -105,14 +105,17 @@ namespace ToolTranslated {
 
             // This thread and the one below both read the exception file into listException, and
             // the one below adds each line twice. Entries therefore appear more than once. The
-            // placeholder round trip still gives back the same term for each duplicate.
+            // placeholder round trip still gives back the same term for each duplicate. The threads
+            // add under a lock on the list, and a blank line is no term.
             Thread loadExceptionV2 = new Thread(() => {
                 if (File.Exists(localException)) {
                     using (FileStream fs = new FileStream(localException, FileMode.Open, FileAccess.Read)) {
                         using (StreamReader sr = new StreamReader(fs)) {
                             string readline = sr.ReadLine();
                             while (readline != null) {
-                                listException.Add(readline);
+                                if (readline != string.Empty)
+                                    lock (listException)
+                                        listException.Add(readline);
                                 readline = sr.ReadLine();
                             }
                         }
@@ -129,14 +132,18 @@ namespace ToolTranslated {
                     using (FileStream fs = new FileStream(localException, FileMode.Open, FileAccess.Read)) {
                         using (StreamReader sr = new StreamReader(fs)) {
                             string readline = sr.ReadLine();
-                            // Reading stops at the first empty line, so terms after a blank line
-                            // never reach the combo box.
-                            while (!string.IsNullOrEmpty(readline)) {
-                                listException.Add(readline);
-                                this.Invoke(new Action(() => {
-                                    cbbException.Items.Add(readline);
-                                    listException.Add(readline);
-                                }));
+                            // Blank lines are skipped, so the terms after one still reach the
+                            // combo box.
+                            while (readline != null) {
+                                if (readline != string.Empty) {
+                                    lock (listException)
+                                        listException.Add(readline);
+                                    this.Invoke(new Action(() => {
+                                        cbbException.Items.Add(readline);
+                                        lock (listException)
+                                            listException.Add(readline);
+                                    }));
+                                }
                                 readline = sr.ReadLine();
                             }
                         }
@@ -163,7 +170,7 @@ namespace ToolTranslated {
                             // The file is read inside Invoke because the column combo box and the
                             // type selection must be changed on the UI thread.
                             this.Invoke(new Action(() => {
-                                string headertext = sr.ReadLine();
+                                string headertext = sr.ReadLine() ?? string.Empty;
                                 // The number of columns comes from splitting the header line on
                                 // ',' and on each entry of listReplace, as the text is
                                 // normalized below.
@@ -244,38 +251,42 @@ namespace ToolTranslated {
         private void TypeBasic(object languageCurrent, object languageTranslate) {
             BlockFrom();
             Thread translate = new Thread(() => {
-                // Splits the prose at '.', '!' and '?', and appends after each translated piece
-                // the mark that ended it in the source. The last piece had no mark and gets none.
-                string source = txtOriginalText.Text;
-                string[] texts = source.Split(new char[] { '.', '!', '?' });
-                int end = 0;
-                for (int i = 0; i < texts.Length; i++) {
-                    string result = "";
-                    end += texts[i].Length + 1;
-                    string mark = end <= source.Length ? source[end - 1].ToString() : "";
-                    // A piece over 240 characters is translated in comma-separated chunks, joined
-                    // again with ','.
-                    if (texts[i].Length > 240) {
-                        string[] temps = texts[i].Split(',');
-                        for (int j = 0; j < temps.Length; j++) {
-                            result += Translate(languageCurrent, languageTranslate, temps[j], "") + (j < temps.Length - 1 ? "," : mark);
-                        }
-                    } else {
-                        // Line breaks inside a piece are removed before sending. A single "\r\n"
-                        // is then put in front of the result to keep a break at that point.
-                        if (texts[i].IndexOf("\r\n") != -1) {
-                            texts[i] = texts[i].Replace("\r\n", "");
-                            result = "\r\n" + Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
+                try {
+                    // Splits the prose at '.', '!' and '?', and appends after each translated piece
+                    // the mark that ended it in the source. The last piece had no mark and gets none.
+                    string source = txtOriginalText.Text;
+                    string[] texts = source.Split(new char[] { '.', '!', '?' });
+                    int end = 0;
+                    for (int i = 0; i < texts.Length; i++) {
+                        string result = "";
+                        end += texts[i].Length + 1;
+                        string mark = end <= source.Length ? source[end - 1].ToString() : "";
+                        // A piece over 240 characters is translated in comma-separated chunks, joined
+                        // again with ','.
+                        if (texts[i].Length > 240) {
+                            string[] temps = texts[i].Split(',');
+                            for (int j = 0; j < temps.Length; j++) {
+                                result += Translate(languageCurrent, languageTranslate, temps[j], "") + (j < temps.Length - 1 ? "," : mark);
+                            }
                         } else {
-                            result = Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
-                        }
+                            // Line breaks inside a piece are removed before sending. A single "\r\n"
+                            // is then put in front of the result to keep a break at that point.
+                            if (texts[i].IndexOf("\r\n") != -1) {
+                                texts[i] = texts[i].Replace("\r\n", "");
+                                result = "\r\n" + Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
+                            } else {
+                                result = Translate(languageCurrent, languageTranslate, texts[i], "") + mark;
+                            }
 
+                        }
+                        // Results are appended one piece at a time through Invoke, so the output box
+                        // fills in while the worker thread is still running.
+                        this.Invoke(new Action(() => {
+                            txtTranslateText.Text += result;
+                        }));
                     }
-                    // Results are appended one piece at a time through Invoke, so the output box
-                    // fills in while the worker thread is still running.
-                    this.Invoke(new Action(() => {
-                        txtTranslateText.Text += result;
-                    }));
+                } catch (Exception) {
+                    MessageBox.Show("Kiểm tra lại các dòng xem có bị sai hay không", "Lỗi !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 NotBlockForm();
             }) {
@@ -398,10 +409,10 @@ namespace ToolTranslated {
                 } else {
                     text = $"|{text}|";
                 }
-                string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q={text}";
-                // The query is built into the URL without URL-encoding. A raw '|' in the input
-                // adds extra split points, so element 1 would then hold only part of the
-                // translation.
+                string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q={Uri.EscapeDataString(text)}";
+                // The text is URL-encoded, so '&', '#' and '+' reach the endpoint as text. A raw
+                // '|' in the input still adds extra split points, so element 1 would then hold
+                // only part of the translation.
                 result = webClient.DownloadString(url).Split('|')[indexTranslate];
                 // Removes every backslash in the response, including the escape characters from
                 // the JSON reply.
@@ -410,7 +421,7 @@ namespace ToolTranslated {
                 string[] texts = text.Split('\r');
                 for (int i = 0; i < texts.Length; i++) {
                     texts[i] = texts[i].Replace("\n", "");
-                    string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q=\"|{ texts[i]}|\"";
+                    string url = $"{urlTranslate}?client=gtx&sl={languageCurren}&tl={ languageNeedTranslation}&dt=t&q={Uri.EscapeDataString($"\"|{texts[i]}|\"")}";
                     string textToTranslation = webClient.DownloadString(url).Split('|')[indexTranslate].Replace(@"\", "");
                     result += textToTranslation;
                     if (i != texts.Length - 1)
@@ -545,11 +556,13 @@ namespace ToolTranslated {
         }
 
         private void btnExport_Click(object sender, EventArgs e) {
-            // This default path is used when the save dialog is cancelled.
+            // Only a file chosen in the save dialog is written; cancelling it writes nothing.
             string path = @"C:\Users\Administrator\Desktop\Translate.txt";
             using (SaveFileDialog dialog = new SaveFileDialog() { Filter = "|*.txt; *.json; *.csv" }) {
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     path = Path.GetFullPath(dialog.FileName);
+                } else {
+                    return;
                 }
             }
             using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write)) {

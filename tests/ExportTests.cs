@@ -27,6 +27,10 @@ namespace ToolTranslated.Tests {
                 Ui.Find<TextBox>(form, "txtTranslateText").Text = "Hola Mundo";
                 Ui.Modal(() => Ui.Find<Button>(form, "btnExport").PerformClick(), dialog => Ui.ChooseFile(dialog, path));
                 Assert.Equal("Hola Mundo", File.ReadAllText(path));
+                // Cancelling the dialog writes nothing.
+                File.Delete(path);
+                Ui.Modal(() => Ui.Find<Button>(form, "btnExport").PerformClick());
+                Assert.False(File.Exists(path));
             }
         }
     }

@@ -35,6 +35,7 @@ namespace ToolTranslated.Tests {
         [InlineData("id,text,note\nHello,world,x\n", 2, 3)]
         [InlineData("id;text;note\nHello;world;x\n", 2, 3)]
         [InlineData("Hello world\n#Good morning\n", 1, 1)]
+        [InlineData("", 1, 1)]
         public void InputText_LoadsTheFileAndPicksTheModeByItsColumns(string text, int mode, int columns) {
             using (FormTranslate form = Ui.Open()) {
                 Ui.Input(form, Ui.TempFile("input.csv", text));

@@ -16,6 +16,13 @@ namespace ToolTranslated.Tests {
                 Ui.Find<TextBox>(form, "txtOriginalText").Text = string.Join(",", Enumerable.Repeat("Hello world", 22)) + "?";
                 Ui.Translate(form);
                 Assert.Equal(string.Join(",", Enumerable.Repeat("Hola Mundo", 22)) + "?", Ui.Find<TextBox>(form, "txtTranslateText").Text);
+                // '&' goes to the endpoint as text, not as the start of another query parameter.
+                Ui.Find<TextBox>(form, "txtOriginalText").Text = "Hello & goodbye";
+                Ui.Translate(form);
+                Assert.Equal("Hola & adiós", Ui.Find<TextBox>(form, "txtTranslateText").Text);
+                // A pair that the endpoint refuses shows the message and unlocks the form.
+                Ui.Find<ComboBox>(form, "cbbLanguageNeedTranslation").SelectedItem = "vi";
+                Assert.Equal("Kiểm tra lại các dòng xem có bị sai hay không", Ui.Modal(() => Ui.Translate(form)));
             }
         }
 
@@ -66,6 +73,12 @@ namespace ToolTranslated.Tests {
                 Assert.Empty(File.ReadAllLines(Ui.ExceptionFile));
                 Ui.Translate(form);
                 Assert.Equal("Hola Mundo", Ui.Find<TextBox>(form, "txtTranslateText").Text);
+            }
+            // A blank line in the file is no term, and the terms after it are kept.
+            using (FormTranslate form = Ui.Open("", "world")) {
+                Ui.Find<TextBox>(form, "txtOriginalText").Text = "Hello world";
+                Ui.Translate(form);
+                Assert.Equal("Hola world", Ui.Find<TextBox>(form, "txtTranslateText").Text);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,7 +18,7 @@ namespace ToolTranslated.Tests {
         public static readonly string Data = Path.Combine(Application.StartupPath, "Data");
         public static readonly string ExceptionFile = Path.Combine(Data, "Exception.txt");
 
-        /// <summary>Starts the window as Program does, with these protected terms in Data/Exception.txt.</summary>
+        /// <summary>Starts the window as Program does (its handle made first), with these protected terms (a blank line for "") in Data/Exception.txt.</summary>
         public static FormTranslate Open(params string[] exceptions) {
             if (exceptions.Length > 0) {
                 File.WriteAllLines(ExceptionFile, exceptions);
@@ -25,9 +26,12 @@ namespace ToolTranslated.Tests {
                 File.Delete(ExceptionFile);
             }
             FormTranslate form = new FormTranslate();
+            // Under Mono, Load comes before the window has a handle, and an Invoke made then runs on
+            // the calling thread. With the handle made first, LoadFile's threads reach this thread, as on Windows.
+            IntPtr handle = form.Handle;
             form.Show();
             Pump(() => Find<ComboBox>(form, "cbbLanguageNeedTranslation").Items.Count > 0
-                && Find<ComboBox>(form, "cbbException").Items.Count == exceptions.Length);
+                && Find<ComboBox>(form, "cbbException").Items.Count == exceptions.Count(term => term.Length > 0));
             return form;
         }
 
