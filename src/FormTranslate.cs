@@ -510,8 +510,7 @@ namespace ToolTranslated {
 
         private void btnAddEx_Click(object sender, EventArgs e) {
             if (!File.Exists(localException)) {
-                using (File.CreateText(localException))
-                    ;
+                using (File.CreateText(localException)) { }
             }
             // An empty entry or one already on the list is not added. It is written to the
             // file and the in-memory list only when it is new.
