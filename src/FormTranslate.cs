@@ -249,7 +249,7 @@ namespace ToolTranslated {
         /// Loại 0
         /// </summary>
         private void TypeBasic(object languageCurrent, object languageTranslate) {
-            BlockFrom();
+            BlockForm();
             Thread translate = new Thread(() => {
                 try {
                     // Splits the prose at '.', '!' and '?', and appends after each translated piece
@@ -297,7 +297,7 @@ namespace ToolTranslated {
 
         private void Type1(object languageCurrent, object languageTranslate) {
             if (!string.IsNullOrEmpty(txtCondition.Text)) {
-                BlockFrom();
+                BlockForm();
                 Thread translate = new Thread(() => {
                     try {
                         for (int i = 0; i < txtOriginalText.Lines.Length; i++) {
@@ -341,7 +341,7 @@ namespace ToolTranslated {
             // worker uses this captured value.
             int indexRowTranslate = cbbRowTranslate.SelectedIndex;
             if (indexRowTranslate != -1) {
-                BlockFrom();
+                BlockForm();
                 Thread translate = new Thread(() => {
                     try {
                         // Type2 parses the temp copy written by btnInputFile_Click, not the file
@@ -453,7 +453,7 @@ namespace ToolTranslated {
         /// translating, so input cannot change under it. NotBlockForm undoes this at the end of
         /// each worker.
         /// </summary>
-        private void BlockFrom() {
+        private void BlockForm() {
             this.Invoke(new Action(() => {
                 pnlMenu.Enabled = false;
                 pnlType1.Enabled = false;
