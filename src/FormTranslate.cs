@@ -556,7 +556,7 @@ namespace ToolTranslated {
 
         private void btnExport_Click(object sender, EventArgs e) {
             // Only a file chosen in the save dialog is written; cancelling it writes nothing.
-            string path = @"C:\Users\Administrator\Desktop\Translate.txt";
+            string path;
             using (SaveFileDialog dialog = new SaveFileDialog() { Filter = "|*.txt; *.json; *.csv" }) {
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     path = Path.GetFullPath(dialog.FileName);
